@@ -34,7 +34,7 @@ namespace StandAloneTool
             appMutex = new Mutex(true, "Global\\StandAloneTool", out bNoExist);
             if (bNoExist == false)
             {
-                CalvaVanDebug.Log("StandAloneTool is already exist.");
+                CAVerDebug.Log("StandAloneTool is already exist.");
                 appMutex.Close();
                 appMutex = null;
                 // Exit ends the process before the startup window is created, so the return is not
@@ -71,7 +71,7 @@ namespace StandAloneTool
             }
             catch(Exception ee)
             {
-                CalvaVanDebug.Log("[loadLanguage] Exception: {0}", ee);
+                CAVerDebug.Log("[loadLanguage] Exception: {0}", ee);
             }
 
             if (lang != null)
@@ -126,7 +126,7 @@ namespace StandAloneTool
             }
             catch(Exception e)
             {
-                CalvaVanDebug.Log("Check DotNet exception: {0}", e);
+                CAVerDebug.Log("Check DotNet exception: {0}", e);
                 // Any failure, including a registry read error, counts as not installed and
                 // startup exits.
                 return false;

@@ -8,7 +8,6 @@ namespace StandAloneTool
     using System.ComponentModel;
     using System.Windows.Input;
     using System.Collections.Generic;
-    using StandAloneTool.ViewModel;
 
     using DeviceControlLib;
     using System.Windows.Media.Effects;
