@@ -26,6 +26,13 @@ namespace StandAloneTool.Tests
         }
 
         [Fact]
+        public void RegistryWrite_PageTitle_IsReadBackForTheNextStart()
+        {
+            Assert.True(HelpFunction.RegistryWrite("PageTitle", "VideoSettingPage"));
+            Assert.Equal("VideoSettingPage", HelpFunction.RegistryRead<string>("PageTitle"));
+        }
+
+        [Fact]
         public void GetFirmwareVersionString_GivesNA_WhenTheReadGaveNothing()
         {
             Assert.Equal("N/A", HelpFunction.GetFirmwareVersionString(string.Empty));

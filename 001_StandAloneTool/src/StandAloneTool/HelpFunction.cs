@@ -52,6 +52,26 @@ namespace StandAloneTool
         {
             return RegistryRead<T>(Registry.CurrentUser, m_strSubKey, name);
         }
+
+        /// <summary>
+        /// Writes a value of the program's own key; false when it could not be written.
+        /// </summary>
+        public static bool RegistryWrite(string name, object value)
+        {
+            try
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(m_strSubKey))
+                {
+                    key.SetValue(name, value);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                CAVerDebug.Log("Exception: {0}", e);
+                return false;
+            }
+        }
         #endregion
 
         #region Message

@@ -128,6 +128,12 @@ namespace StandAloneTool
             }
 
             CAVerDebug.Log("pageTitle: {0}", strPageTitle);
+            // Kept for the next start, which opens this tab again.
+            bool bRet = HelpFunction.RegistryWrite("PageTitle", strPageTitle);
+            if (!bRet)
+            {
+                CAVerDebug.Log("RegistryWrite fail");
+            }
 
             // Closing is cancelled unless OK was pressed, or the user agreed in the
             // unsaved-changes prompt.
@@ -383,7 +389,8 @@ namespace StandAloneTool
                 {
                     if (bNotUiThread)
                     {
-                        Dispatcher.BeginInvoke((Action)(() =>
+                        // Invoke waits for the answer, so nState holds it when read below.
+                        Dispatcher.Invoke((Action)(() =>
                         {
                             bRet = HelpFunction.ShowFormatMessage(eFormat, ref nState);
                         }));
@@ -407,8 +414,8 @@ namespace StandAloneTool
                         {
                             if (!bDeviceRemoved)
                             {
-                                // Close still goes through OnClosing.
-                                Close();
+                                // Close still goes through OnClosing, on the window's own thread.
+                                Dispatcher.Invoke((Action)(() => Close()));
                             }
                             else
                             {
