@@ -177,28 +177,12 @@ namespace StandAloneTool
 
         public static string GetMicEnvironmentString(eQuality eMicQuality)
         {
-            switch (eMicQuality)
-            {
-                case eQuality.Quality_BAD:
-                    return GetResourceString("LAB_MIC_STUDIO_SHORT");
-                case eQuality.Quality_BEST:
-                    return GetResourceString("LAB_MIC_CLASS_SHORT");
-                default:
-                    return GetResourceString("LAB_MIC_ROOM_SHORT");
-            }
+            return GetQualityString(eMicQuality, "LAB_MIC_STUDIO_SHORT", "LAB_MIC_ROOM_SHORT", "LAB_MIC_CLASS_SHORT");
         }
 
         public static string GetVideoContentString(eQuality eVideoQuality)
         {
-            switch (eVideoQuality)
-            {
-                case eQuality.Quality_BAD:
-                    return GetResourceString("LAB_SOURCE_BAD");
-                case eQuality.Quality_BEST:
-                    return GetResourceString("LAB_SOURCE_BEST");
-                default:
-                    return GetResourceString("LAB_SOURCE_NORMAL");
-            }
+            return GetQualityString(eVideoQuality, "LAB_SOURCE_BAD", "LAB_SOURCE_NORMAL", "LAB_SOURCE_BEST");
         }
 
         /// <summary>
@@ -215,17 +199,34 @@ namespace StandAloneTool
         /// </summary>
         public static string GetVideoQualityString(uint nBitRate)
         {
-            string strLevel = "LAB_QUALITY_BAD";
+            eQuality eLevel = eQuality.Quality_BAD;
             if (nBitRate >= BaseValue.dicBaseValue["VideoBitRate_BEST"])
-                strLevel = "LAB_QUALITY_BEST";
+                eLevel = eQuality.Quality_BEST;
             else if (nBitRate >= BaseValue.dicBaseValue["VideoBitRate_NORMAL"])
-                strLevel = "LAB_QUALITY_NORMAL";
+                eLevel = eQuality.Quality_NORMAL;
 
-            return string.Format(GetResourceString("LAB_VIDEO_QUALITY"), GetResourceString(strLevel));
+            return string.Format(GetResourceString("LAB_VIDEO_QUALITY"),
+                GetQualityString(eLevel, "LAB_QUALITY_BAD", "LAB_QUALITY_NORMAL", "LAB_QUALITY_BEST"));
         }
         #endregion
 
         #region Private Method
+        /// <summary>
+        /// The dictionary text of the quality's key; values outside the enum take NORMAL's.
+        /// </summary>
+        private static string GetQualityString(eQuality eLevel, string strBadKey, string strNormalKey, string strBestKey)
+        {
+            switch (eLevel)
+            {
+                case eQuality.Quality_BAD:
+                    return GetResourceString(strBadKey);
+                case eQuality.Quality_BEST:
+                    return GetResourceString(strBestKey);
+                default:
+                    return GetResourceString(strNormalKey);
+            }
+        }
+
         private static string GetResourceString(string strKey)
         {
             return Application.Current.FindResource(strKey) as string;
