@@ -42,6 +42,8 @@ namespace StandAloneTool
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         private delegate void PlugCallback(EVENT_ID eEventId, DORVITEC_DEVICE_PLUG ePlugState, int lpUserParam);
 
+        private delegate void DeviceGetter<T>(out T value);
+
         private IDeviceControl m_DeviceControl = null;
 
         /// <summary>
@@ -88,10 +90,7 @@ namespace StandAloneTool
 
         public bool GetMicVolume(ref uint nVolume)
         {
-            uint nValue = nVolume;
-            bool bRet = CallDevice(() => m_DeviceControl.GetMicVolume(out nValue));
-            nVolume = nValue;
-            return bRet;
+            return CallDevice<uint>(m_DeviceControl.GetMicVolume, ref nVolume);
         }
 
         public bool SetMicVolume(uint nVolume)
@@ -101,10 +100,7 @@ namespace StandAloneTool
 
         public bool GetEncBitRate(ref uint nBitRate)
         {
-            uint nValue = nBitRate;
-            bool bRet = CallDevice(() => m_DeviceControl.GetEncBitRate(out nValue));
-            nBitRate = nValue;
-            return bRet;
+            return CallDevice<uint>(m_DeviceControl.GetEncBitRate, ref nBitRate);
         }
 
         public bool SetEncBitRate(uint nBitRate)
@@ -117,10 +113,7 @@ namespace StandAloneTool
         /// </summary>
         public bool GetFirmwareVersion(uint nType, ref string strVersion)
         {
-            string strValue = strVersion;
-            bool bRet = CallDevice(() => m_DeviceControl.GetFirmwareVersion(nType, out strValue));
-            strVersion = strValue;
-            return bRet;
+            return CallDevice((out string strValue) => m_DeviceControl.GetFirmwareVersion(nType, out strValue), ref strVersion);
         }
 
         /// <summary>
@@ -152,6 +145,17 @@ namespace StandAloneTool
                 CAVerDebug.Log("{0} exception: {1}", strCaller, e);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Runs one read of the device into value; a failed read is logged under the caller's name.
+        /// </summary>
+        private bool CallDevice<T>(DeviceGetter<T> getCall, ref T value, [CallerMemberName] string strCaller = "")
+        {
+            T tValue = value;
+            bool bRet = CallDevice(() => getCall(out tValue), strCaller);
+            value = tValue;
+            return bRet;
         }
 
         private void OnPlugCallback(EVENT_ID eEventId, DORVITEC_DEVICE_PLUG ePlugState, int lpUserParam)
