@@ -32,12 +32,16 @@ namespace StandAloneTool
         private extern static IntPtr SendMessage(IntPtr hwnd, uint msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
-        /// Win32 values: GWL_EXSTYLE index, dialog-modal-frame extended style, and the set-icon
-        /// message.
+        /// Win32 values: GWL_EXSTYLE index, dialog-modal-frame extended style, the set-icon
+        /// message, and the SetWindowPos flags that only redraw the frame.
         /// </summary>
         private const int GWL_EXSTYLE = -20;
         private const int WS_EX_DLGMODALFRAME = 0x0001;
         private const uint WM_SETICON = 0x0080;
+        private const uint SWP_NOSIZE = 0x0001;
+        private const uint SWP_NOMOVE = 0x0002;
+        private const uint SWP_NOZORDER = 0x0004;
+        private const uint SWP_FRAMECHANGED = 0x0020;
 
         /// <summary>
         /// Needs a created window handle; before OnSourceInitialized the handle is IntPtr.Zero. The
@@ -54,6 +58,9 @@ namespace StandAloneTool
 
             //设置刚刚定义的扩展风格。
             SetWindowLong(hwnd, GWL_EXSTYLE, nExStype | WS_EX_DLGMODALFRAME);
+
+            // A created frame takes the new style only when it is told that the frame changed.
+            SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_NOZORDER | SWP_FRAMECHANGED);
 
             // 告诉窗口图标是会发生变化的。原理是发窗体消息～
             SendMessage(hwnd, WM_SETICON, IntPtr.Zero, IntPtr.Zero);

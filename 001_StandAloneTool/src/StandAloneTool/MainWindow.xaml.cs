@@ -395,6 +395,11 @@ namespace StandAloneTool
                             bRet = HelpFunction.ShowFormatMessage(eFormat, ref nState);
                         }));
                     }
+                    else
+                    {
+                        // The removal pass already runs on the UI thread, so it asks too.
+                        bRet = HelpFunction.ShowFormatMessage(eFormat, ref nState);
+                    }
 
                     if (bRet)
                     {
@@ -488,13 +493,14 @@ namespace StandAloneTool
         }
 
         /// <summary>
-        /// Writes only settings whose selection differs from the default. The result is that of the
-        /// last write attempted, and false when nothing differs.
+        /// Writes only settings whose selection differs from the default. The result is false when
+        /// a write attempted fails, or when nothing differs.
         /// </summary>
         private bool SetSelectedValue()
         {
             CAVerDebug.Log("+");
             bool bRet = false;
+            bool bMicRet = true;
 
             if (m_vmSetting.eDefaultMicQuality != m_vmSetting.eMicQuality)
             {
@@ -503,6 +509,7 @@ namespace StandAloneTool
                 {
                     CAVerDebug.Log("SetMicVolume fail");
                 }
+                bMicRet = bRet;
             }
 
             if (m_vmSetting.eDefaultVideoQuality != m_vmSetting.eVideoQuality)
@@ -514,6 +521,8 @@ namespace StandAloneTool
                 }
             }
 
+            // A failed mic write is not hidden by a bit rate write that succeeds.
+            bRet = bRet && bMicRet;
             CAVerDebug.Log("return: {0}", bRet);
             return bRet;
         }
