@@ -17,8 +17,8 @@ namespace HCControlLibrary
 
             // The side is twice the input and the square sits at the origin: 25.0 gives Rect(0, 0,
             // 50, 50).
-            Double temp = (Double)value + (Double)value;
-            return new Rect(0, 0, temp, temp);
+            Double side = (Double)value + (Double)value;
+            return new Rect(0, 0, side, side);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -54,10 +54,10 @@ namespace StandAloneTool
             IntPtr hwnd = new WindowInteropHelper(window).Handle;
 
             // 把原来的扩展样式值 加上这个 对话框样式值 也就相当于 增加窗体的扩展风格  
-            int nExStype = GetWindowLong(hwnd, GWL_EXSTYLE);
+            int nExStyle = GetWindowLong(hwnd, GWL_EXSTYLE);
 
             //设置刚刚定义的扩展风格。
-            SetWindowLong(hwnd, GWL_EXSTYLE, nExStype | WS_EX_DLGMODALFRAME);
+            SetWindowLong(hwnd, GWL_EXSTYLE, nExStyle | WS_EX_DLGMODALFRAME);
 
             // A created frame takes the new style only when it is told that the frame changed.
             SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_NOZORDER | SWP_FRAMECHANGED);

@@ -23,7 +23,7 @@ namespace StandAloneTool
         private ViewModel.MainViewModel m_vmSetting = new ViewModel.MainViewModel();
         private VideoSettingPage m_VideoSettingPage = new VideoSettingPage();
         private MicSettingPage m_MicSettingPage = new MicSettingPage();
-        private Thread m_tXfers = null;
+        private Thread m_tDetectDevice = null;
         private bool m_bCancelBtn = false;
         private bool m_bOkBtn = false;
         private bool m_bCloseAp = false;
@@ -158,7 +158,7 @@ namespace StandAloneTool
             }
         }
 
-        private void OnDeviceStateChangeEvent(object senter, DORVITEC_DEVICE_PLUG state)
+        private void OnDeviceStateChangeEvent(object sender, DORVITEC_DEVICE_PLUG state)
         {
             CAVerDebug.Log("+, state: {0}", state);
 
@@ -655,11 +655,11 @@ namespace StandAloneTool
 
         private void OnClickBtnDetect(object sender, RoutedEventArgs e)
         {
-            m_tXfers = new Thread(DetectDeviceThread);
+            m_tDetectDevice = new Thread(DetectDeviceThread);
             // A background thread does not keep the process alive after the window closes.
-            m_tXfers.IsBackground = true;
-            m_tXfers.Priority = ThreadPriority.BelowNormal;
-            m_tXfers.Start();
+            m_tDetectDevice.IsBackground = true;
+            m_tDetectDevice.Priority = ThreadPriority.BelowNormal;
+            m_tDetectDevice.Start();
         }
     }
 }

@@ -50,7 +50,7 @@ namespace StandAloneTool
         /// <summary>
         /// Only DONE and REMOVE are handled. Other values leave the matching image unset.
         /// </summary>
-        public RemindWindow(eMessageType emMessage, eRemindType emRmind)
+        public RemindWindow(eMessageType emMessage, eRemindType emRemind)
         {
             InitializeComponent();
             DataContext = m_vmRemindWnds;
@@ -65,7 +65,7 @@ namespace StandAloneTool
                     break;
             }
 
-            switch (emRmind)
+            switch (emRemind)
             {
                 case eRemindType.REMOVE:
                     RemindImg = imgRemove;

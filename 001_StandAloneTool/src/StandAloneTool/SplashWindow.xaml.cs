@@ -39,10 +39,10 @@ namespace StandAloneTool
             {
                 // "D1" gives one digit, so names end in _1 to _6.
                 string strUri = string.Format("pack://application:,,,/Res/utility_icon_dialog_detection_{0}.png", i.ToString("D1"));
-                BitmapImage bitImal = new BitmapImage(new Uri(strUri));
+                BitmapImage bitImage = new BitmapImage(new Uri(strUri));
 
                 DiscreteObjectKeyFrame discKeyF = null;
-                discKeyF = new DiscreteObjectKeyFrame(bitImal,
+                discKeyF = new DiscreteObjectKeyFrame(bitImage,
                         new TimeSpan(0, 0, 0, 0, 300 * i));
 
                 objkf.KeyFrames.Add(discKeyF);

@@ -24,7 +24,7 @@ namespace ViewModel
 
         private TabItem m_TabItemSelected;
 
-        private bool m_bEableBtnApply = false;
+        private bool m_bEnableBtnApply = false;
 
         private bool m_bIsMsgShowed = false;
 
@@ -267,14 +267,14 @@ namespace ViewModel
         {
             set
             {
-                if (value == m_bEableBtnApply)
+                if (value == m_bEnableBtnApply)
                     return;
-                m_bEableBtnApply = value;
+                m_bEnableBtnApply = value;
                 OnPropertyChanged("bEnableBtnApply");
             }
             get
             {
-                return m_bEableBtnApply;
+                return m_bEnableBtnApply;
             }
         }
 
@@ -318,8 +318,8 @@ namespace ViewModel
         {
             get
             {
-                System.Reflection.Assembly ass = System.Reflection.Assembly.GetExecutingAssembly();
-                return string.Format("{0} {1}", Application.Current.FindResource("LAB_AP_VERSION"), ass.GetName().Version);
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+                return string.Format("{0} {1}", Application.Current.FindResource("LAB_AP_VERSION"), assembly.GetName().Version);
             }
         }
 

@@ -10,7 +10,7 @@ namespace ViewModel
     /// </summary>
     class SettingViewModel : ViewModel
     {
-        #region Modal
+        #region Model
         public static readonly ImageSource imgVideoBest = 
             new BitmapImage(new Uri("pack://application:,,,/Res/utility_icon_quality_3.png"));
         public static readonly ImageSource imgVideoNormal =
