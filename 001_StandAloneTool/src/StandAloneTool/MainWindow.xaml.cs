@@ -218,7 +218,7 @@ namespace StandAloneTool
             m_VideoSettingPage.Select((int)m_vmSetting.eDefaultVideoQuality);
 
             string strFWVersion = string.Empty;
-            bRet = Controllayer.Singleton.GetFirmwareVersion(5, ref strFWVersion);
+            bRet = Controllayer.Singleton.GetFirmwareVersion((uint)DORVITEC_FIRMWARE_TYPE.FIRMWARE_TYPE_ISP_TOOL, ref strFWVersion);
             if (!bRet)
             {
                 CAVerDebug.Log("GetFirmwareVersion fail");
@@ -605,7 +605,7 @@ namespace StandAloneTool
 
         /// <summary>
         /// Returns true when the window may close. The prompt appears only while Apply is enabled.
-        /// LEFT saves, then closes even if the save failed. A zero state keeps the window open. Any
+        /// LEFT saves, then closes even if the save failed. RIGHT (Cancel) keeps the window open. Any
         /// other answer, or a prompt that fails to show, closes the window without saving.
         /// </summary>
         private bool RemindUnsave()
@@ -636,7 +636,7 @@ namespace StandAloneTool
                         }
                         bRet = true;
                     }
-                    else if (0 == nState)
+                    else if (eButton.RIGHT == nState)
                     {
                         bRet = false;
                     }
