@@ -122,7 +122,7 @@ namespace StandAloneTool
                         Process.Start(strURL);
                     }
                 }
-                return (0 == nInstall) ? false : true;
+                return 0 != nInstall;
             }
             catch(Exception e)
             {

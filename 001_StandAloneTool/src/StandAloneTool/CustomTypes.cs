@@ -19,9 +19,9 @@ namespace StandAloneTool
 
     public enum eButtonNum
     {
-        ONE = (int)1,
-        TWO = (int)2,
-        THREE = (int)3
+        ONE = 1,
+        TWO = 2,
+        THREE = 3
     }
 
     public enum eButton
@@ -34,14 +34,14 @@ namespace StandAloneTool
 
     public enum eQuality
     {
-        Quality_BAD = (int)0,
-        Quality_NORMAL = (int)1,
-        Quality_BEST = (int)2
+        Quality_BAD = 0,
+        Quality_NORMAL = 1,
+        Quality_BEST = 2
     }
 
     public enum eRemindType
     {
-        REMOVE = (int)0
+        REMOVE = 0
     }
 
     public enum MessageFormat

@@ -249,7 +249,7 @@ namespace StandAloneTool
 
             if (!bDeviceRemoved)
             {
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     try
                     {
@@ -274,7 +274,7 @@ namespace StandAloneTool
                     {
                         CAVerDebug.Log("Exception: {0}", e);
                     }
-                }));
+                });
             }
 
             // Each pass re-initialises the device layer before listing devices. Passes repeat
@@ -315,13 +315,13 @@ namespace StandAloneTool
             if (null != wndSplash)
             {
                 // The splash was created on the UI thread, so it must also be ended there.
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     if (null != wndSplash)
                     {
                         wndSplash.sbAnimation_Completed(null, null);
                     }
-                }));
+                });
                 wndSplash = null;
             }
 
@@ -341,12 +341,12 @@ namespace StandAloneTool
             if (bNotUiThread)
             {
                 // On the first detection, this is where the hidden window is first shown.
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     VisualStateManager.GoToElementState(RootGrid, strStatus, true);
                     Show();
                     ResizeMode = ResizeMode.CanMinimize;
-                }));
+                });
             }
             else
             {
@@ -390,10 +390,10 @@ namespace StandAloneTool
                     if (bNotUiThread)
                     {
                         // Invoke waits for the answer, so nState holds it when read below.
-                        Dispatcher.Invoke((Action)(() =>
+                        Dispatcher.Invoke(() =>
                         {
                             bRet = HelpFunction.ShowFormatMessage(eFormat, ref nState);
-                        }));
+                        });
                     }
                     else
                     {
@@ -420,7 +420,7 @@ namespace StandAloneTool
                             if (!bDeviceRemoved)
                             {
                                 // Close still goes through OnClosing, on the window's own thread.
-                                Dispatcher.Invoke((Action)(() => Close()));
+                                Dispatcher.Invoke(() => Close());
                             }
                             else
                             {

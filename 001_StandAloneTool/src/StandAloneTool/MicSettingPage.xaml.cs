@@ -59,10 +59,10 @@ namespace StandAloneTool
         /// </summary>
         public void Select(int nIndex)
         {
-            Dispatcher.Invoke((Action)(() =>
+            Dispatcher.Invoke(() =>
             {
                 cbMicDescription.SelectedIndex = nIndex;
-            }));
+            });
         }
     }
 }

@@ -41,8 +41,7 @@ namespace StandAloneTool
                 string strUri = string.Format("pack://application:,,,/Res/utility_icon_dialog_detection_{0}.png", i.ToString("D1"));
                 BitmapImage bitImage = new BitmapImage(new Uri(strUri));
 
-                DiscreteObjectKeyFrame discKeyF = null;
-                discKeyF = new DiscreteObjectKeyFrame(bitImage,
+                DiscreteObjectKeyFrame discKeyF = new DiscreteObjectKeyFrame(bitImage,
                         new TimeSpan(0, 0, 0, 0, 300 * i));
 
                 objkf.KeyFrames.Add(discKeyF);
