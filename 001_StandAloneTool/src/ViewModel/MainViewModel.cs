@@ -34,9 +34,9 @@ namespace ViewModel
 
         private string m_strFirmwareVersion = "N/A";
 
-        private StandAloneTool.eQuality m_eDefaultMicQuality = StandAloneTool.eQuality.Quality_NORMAL;
+        private eQuality m_eDefaultMicQuality = eQuality.Quality_NORMAL;
 
-        private StandAloneTool.eQuality m_eMicQuality = StandAloneTool.eQuality.Quality_NORMAL;
+        private eQuality m_eMicQuality = eQuality.Quality_NORMAL;
 
         /// <summary>
         /// FindResource runs in the field initializer, so this view model can only be built once
@@ -44,9 +44,9 @@ namespace ViewModel
         /// </summary>
         private string m_strMicQuality = Application.Current.FindResource("LAB_MIC_ROOM_SHORT").ToString();
 
-        private StandAloneTool.eQuality m_eDefaultVideoQuality = StandAloneTool.eQuality.Quality_NORMAL;
+        private eQuality m_eDefaultVideoQuality = eQuality.Quality_NORMAL;
 
-        private StandAloneTool.eQuality m_eVideoQuality = StandAloneTool.eQuality.Quality_NORMAL;
+        private eQuality m_eVideoQuality = eQuality.Quality_NORMAL;
 
         /// <summary>
         /// Starts with the same NORMAL label as the video level, so the text matches the enum
@@ -159,11 +159,11 @@ namespace ViewModel
         {
             switch (eMicQuality)
             {
-                case StandAloneTool.eQuality.Quality_BAD:
+                case eQuality.Quality_BAD:
                     return BaseValue.dicBaseValue["MicVolume_BAD"];
-                case StandAloneTool.eQuality.Quality_NORMAL:
+                case eQuality.Quality_NORMAL:
                     return BaseValue.dicBaseValue["MicVolume_NORMAL"];
-                case StandAloneTool.eQuality.Quality_BEST:
+                case eQuality.Quality_BEST:
                     return BaseValue.dicBaseValue["MicVolume_BEST"];
             }
 
@@ -235,11 +235,11 @@ namespace ViewModel
         {
             switch (eVideoQuality)
             {
-                case StandAloneTool.eQuality.Quality_BAD:
+                case eQuality.Quality_BAD:
                     return BaseValue.dicBaseValue["VideoBitRate_BAD"];
-                case StandAloneTool.eQuality.Quality_NORMAL:
+                case eQuality.Quality_NORMAL:
                     return BaseValue.dicBaseValue["VideoBitRate_NORMAL"];
-                case StandAloneTool.eQuality.Quality_BEST:
+                case eQuality.Quality_BEST:
                     return BaseValue.dicBaseValue["VideoBitRate_BEST"];
             }
 
